@@ -15,20 +15,16 @@ namespace CSSTrans.Tests
         }
 
         [Theory]
+        // Spaces before ':' and ';' are taken in.
         [InlineData("float:left ;", "float:right ;")]
         [InlineData("margin-right :0", "margin-left :0")]
         [InlineData("direction:rtl ;", "direction:ltr ;")]
-        public void SpacesBeforeColonAndSemicolonAreTakenIn(string css, string flipped)
-        {
-            Assert.Equal(flipped, FlipCSS.Flip(css));
-        }
-
-        [Theory]
+        // Both sides in one text are swapped once, not swapped back.
         [InlineData("text-align:left;float:right;", "text-align:right ;float:left ;")]
         [InlineData("margin-left:1px;margin-right:2px", "margin-right :1px;margin-left :2px")]
         [InlineData("float:right!;clear:left!;", "float:left! ;clear:right! ;")]
         [InlineData(".en{direction:ltr;}.ar{direction:rtl;}", ".en{direction:rtl ;}.ar{direction:ltr ;}")]
-        public void LeftAndRightInOneTextAreSwappedOnce(string css, string flipped)
+        public void EachKeywordIsSwappedOnce(string css, string flipped)
         {
             Assert.Equal(flipped, FlipCSS.Flip(css));
         }
