@@ -80,7 +80,7 @@ namespace CSSTrans
         /// Flips the input box text into the output box; the output is forced left-to-right so CSS
         /// reads in code order.
         /// </summary>
-        private void Button1_Click(object sender, RoutedEventArgs e)
+        private void btnTran_Click(object sender, RoutedEventArgs e)
         {
             // Only starts the animation; the flip runs on the UI thread, so ticks show only once
             // this handler returns.
@@ -92,7 +92,7 @@ namespace CSSTrans
         /// <summary>
         /// Close button ends the whole application.
         /// </summary>
-        private void Button1_Click_1(object sender, RoutedEventArgs e)
+        private void btnClose_Click(object sender, RoutedEventArgs e)
         {
             Application.Current.Shutdown();
         }
@@ -320,7 +320,7 @@ namespace CSSTrans
         }
 
         /// <summary>
-        /// Setter hooks Button1_Click to whichever button is assigned and unhooks it from the one
+        /// Setter hooks btnTran_Click to whichever button is assigned and unhooks it from the one
         /// before.
         /// </summary>
         internal virtual Button btnTran
@@ -332,7 +332,7 @@ namespace CSSTrans
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                RoutedEventHandler value2 = new RoutedEventHandler(this.Button1_Click);
+                RoutedEventHandler value2 = new RoutedEventHandler(this.btnTran_Click);
                 Button btnTran = this._btnTran;
                 if (btnTran != null)
                 {
@@ -361,7 +361,7 @@ namespace CSSTrans
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                RoutedEventHandler value2 = new RoutedEventHandler(this.Button1_Click_1);
+                RoutedEventHandler value2 = new RoutedEventHandler(this.btnClose_Click);
                 Button btnClose = this._btnClose;
                 if (btnClose != null)
                 {
