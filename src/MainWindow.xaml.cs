@@ -177,8 +177,7 @@ namespace CSSTrans
         /// </summary>
         private void dispatcherTimer_Tick(object sender, EventArgs e)
         {
-            byte b = this.counter;
-            switch (b)
+            switch (this.counter)
             {
                 case 1:
                     this.Ellipse1.StrokeThickness = 3.0;
