@@ -154,19 +154,19 @@ namespace CSSTrans
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(this.dispatcherTimer_Tick);
-                DispatcherTimer dispatcherTimer = this._dispatcherTimer;
-                if (dispatcherTimer != null)
+                EventHandler handler = new EventHandler(this.dispatcherTimer_Tick);
+                DispatcherTimer timer = this._dispatcherTimer;
+                if (timer != null)
                 {
                   
-                    dispatcherTimer.Tick -= value2;
+                    timer.Tick -= handler;
                 }
                 this._dispatcherTimer = value;
-                dispatcherTimer = this._dispatcherTimer;
-                if (dispatcherTimer != null)
+                timer = this._dispatcherTimer;
+                if (timer != null)
                 {
                   
-                    dispatcherTimer.Tick += value2;
+                    timer.Tick += handler;
                 }
             }
         }
@@ -331,19 +331,19 @@ namespace CSSTrans
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                RoutedEventHandler value2 = new RoutedEventHandler(this.btnTran_Click);
-                Button btnTran = this._btnTran;
-                if (btnTran != null)
+                RoutedEventHandler handler = new RoutedEventHandler(this.btnTran_Click);
+                Button button = this._btnTran;
+                if (button != null)
                 {
 
-                    btnTran.Click -= value2;
+                    button.Click -= handler;
                 }
                 this._btnTran = value;
-                btnTran = this._btnTran;
-                if (btnTran != null)
+                button = this._btnTran;
+                if (button != null)
                 {
 
-                    btnTran.Click += value2;
+                    button.Click += handler;
                 }
             }
         }
@@ -360,19 +360,19 @@ namespace CSSTrans
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                RoutedEventHandler value2 = new RoutedEventHandler(this.btnClose_Click);
-                Button btnClose = this._btnClose;
-                if (btnClose != null)
+                RoutedEventHandler handler = new RoutedEventHandler(this.btnClose_Click);
+                Button button = this._btnClose;
+                if (button != null)
                 {
                    
-                    btnClose.Click -= value2;
+                    button.Click -= handler;
                 }
                 this._btnClose = value;
-                btnClose = this._btnClose;
-                if (btnClose != null)
+                button = this._btnClose;
+                if (button != null)
                 {
 
-                    btnClose.Click += value2;
+                    button.Click += handler;
                 }
             }
         }
@@ -389,19 +389,19 @@ namespace CSSTrans
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                RoutedEventHandler value2 = new RoutedEventHandler(this.btnfolder_Click);
-                Button btnfolder = this._btnfolder;
-                if (btnfolder != null)
+                RoutedEventHandler handler = new RoutedEventHandler(this.btnfolder_Click);
+                Button button = this._btnfolder;
+                if (button != null)
                 {
 
-                    btnfolder.Click -= value2;
+                    button.Click -= handler;
                 }
                 this._btnfolder = value;
-                btnfolder = this._btnfolder;
-                if (btnfolder != null)
+                button = this._btnfolder;
+                if (button != null)
                 {
 
-                    btnfolder.Click += value2;
+                    button.Click += handler;
                 }
             }
         }
